@@ -329,7 +329,7 @@ namespace H0715FMT
                 // The subtotal footer prints only when the subtotal option is 1.
                 this.GrpFSUB.Visible = true;
             }
-            else if (ModH0715FMT_Main.gintRbnFlag1 == 1)
+            else
             {
                 this.GrpFSUB.Visible = false;
             }
@@ -425,6 +425,22 @@ namespace H0715FMT
 
             //プログレスバーのマックス値を設定する
             ModH0715FMT_Main.gcntFP.mcntFPintPbar[0] = this.mintDitailMax;
+        }
+
+        // 検索条件設定処理（帳票ヘッダー項目を検索条件欄に表示する、最大10件）
+        private void sub検索条件設定処理()
+        {
+            Label[] objLbl項目名 = new Label[] { this.lbl1, this.lbl2, this.lbl3, this.lbl4, this.lbl5, this.lbl6, this.lbl7, this.lbl8, this.lbl9, this.lbl10 };
+            Label[] objLblFrom = new Label[] { this.lbl1From, this.lbl2From, this.lbl3From, this.lbl4From, this.lbl5From, this.lbl6From, this.lbl7From, this.lbl8From, this.lbl9From, this.lbl10From };
+            Label[] objLblTo = new Label[] { this.lbl1To, this.lbl2To, this.lbl3To, this.lbl4To, this.lbl5To, this.lbl6To, this.lbl7To, this.lbl8To, this.lbl9To, this.lbl10To };
+
+            for (this.mintI = 0; this.mintI < ModH0715FMT_Main.gudt帳票ヘッダー項目Data.Length && this.mintI < objLbl項目名.Length; this.mintI++)
+            {
+                帳票ヘッダー項目 udt項目 = ModH0715FMT_Main.gudt帳票ヘッダー項目Data[this.mintI];
+                objLbl項目名[this.mintI].Text = udt項目.mstrHeaderNm1;
+                objLblFrom[this.mintI].Text = udt項目.mstrHeaderNm2 + " " + udt項目.mstrHeaderNm3;
+                objLblTo[this.mintI].Text = udt項目.mstrHeaderNm4 + " " + udt項目.mstrHeaderNm5;
+            }
         }
     }
 
