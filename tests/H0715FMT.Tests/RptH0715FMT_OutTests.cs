@@ -35,7 +35,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J1_MainはINIと引数を共通変数に読み込み帳票を実行する()
+        public void MainはINIと引数を共通変数に読み込み帳票を実行する()
         {
             ModH0715FMT_Main.Main(new string[] { "1234", "0", "店舗,0001,本店,0010,駅前店", "部門,01,食品,09,雑貨" });
 
@@ -52,7 +52,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J2_スプールファイル用フィールドを設定する()
+        public void スプールファイル用フィールドを設定する()
         {
             ModH0715FMT_Main.gobjCommDB.mintPrintSEQ_999 = 1234;
             ModH0715FMT_Main.gcntFP.mcntFPintPbar[0] = -1;
@@ -68,7 +68,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J3_帳票ヘッダー項目を検索条件に表示する()
+        public void 帳票ヘッダー項目を検索条件に表示する()
         {
             RptH0715FMT_Out objRpt = this.Run(0, 1, 0, 2);
 
@@ -82,7 +82,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J4_小計区分1は小計を表示し項目5の名称を見出しにする()
+        public void 小計区分1は小計を表示し項目5の名称を見出しにする()
         {
             RptH0715FMT_Out objRpt = this.Run(0, 1, 1, 5);
 
@@ -91,19 +91,19 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J4_小計区分1以外は小計を表示しない()
+        public void 小計区分1以外は小計を表示しない()
         {
             Assert.False(this.Run(0, 1, 0, 5).GrpFSUB.Visible);
         }
 
         [Fact]
-        public void J4_小計区分1で項目が5件未満なら添字4で失敗する()
+        public void 小計区分1で項目が5件未満なら添字4で失敗する()
         {
             Assert.Throws<IndexOutOfRangeException>(delegate { this.Run(0, 1, 1, 4); });
         }
 
         [Fact]
-        public void J5_下代表示0は原価の行と率の列を隠す()
+        public void 下代表示0は原価の行と率の列を隠す()
         {
             RptH0715FMT_Out objRpt = this.Run(0, 0, 1, 5);
 
@@ -120,7 +120,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J5_下代表示1は原価の行と率の列を表示する()
+        public void 下代表示1は原価の行と率の列を表示する()
         {
             RptH0715FMT_Out objRpt = this.Run(0, 1, 0, 0);
 
@@ -131,7 +131,7 @@ namespace H0715FMT.Tests
         }
 
         [Fact]
-        public void J6_TotalPage1はページ番号を隠し総ページを全体で集計する()
+        public void TotalPage1はページ番号を隠し総ページを全体で集計する()
         {
             RptH0715FMT_Out objRpt = this.Run(1, 1, 0, 0);
 
