@@ -5,7 +5,6 @@ namespace H0715FMT
     using Microsoft.VisualBasic;
     using System;
     using System.Data;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// RptMT0715_Out の概要の説明です。
